@@ -694,6 +694,10 @@ namespace DalmeVio.Ywbl
                             // num "2" gives "7".
                             orderEntity.status = orderEntity.num == orderEntity.ybsl ? "10" : "7";
                             retObjCertEntity = GarvedexApi.OrderApi.UpdaetOrderYbsl(orderEntity, Program.configEntity.Access_Token);
+                            if (retObjCertEntity.code == "200" && productXSEntity != null)
+                            {
+                                DeferXsSeal();
+                            }
                         }
                     }
                 }

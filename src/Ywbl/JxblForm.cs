@@ -504,6 +504,45 @@ namespace DalmeVio.Ywbl
         }
         void BlXsSeal()
         {
+            BackWorkHelper.Run(
+                () =>
+                {
+                    if (XsApplyName == "Defer")
+                    {
+                        DeferXsSeal();
+                    }
+                    else if (XsApplyName == "Apply")
+                    {
+                        ApplyXsSeal();
+                    }
+                    else if (XsApplyName == "Modify")
+                    {
+                        ModifyXsSeal();
+                    }
+                    else if (XsApplyName == "BuBan")
+                    {
+                        // BuBanXsSeal matches the seal records by model.keysn, the inserted key.
+                        model = new XsSealEntity { keysn = KeyHelper.GetKeyNoByOcxToChen().data };
+                        BuBanXsSeal();
+                    }
+                },
+                () =>
+                {
+                    if (retObjEntity.code != "200")
+                    {
+                        FormHelper.ShowWarning("签章操作失败：" + retObjEntity.msg, "签章");
+                    }
+                    else
+                    {
+                        FormHelper.ShowSuccess("签章操作成功,请拔出CA重新插入！-签章");
+                    }
+                    Close();
+                },
+                (ex) =>
+                {
+                    FormHelper.ShowWarning(ex.Message, "签章");
+                    Close();
+                });
         }
         void BuBanXsSeal()
         {
