@@ -247,8 +247,6 @@ namespace GarvedexUtilities.Common
             {
                 case "h":
                     return (long)(end - start).TotalHours;
-                case "d":
-                    return (long)(end - start).TotalDays;
                 case "M":
                     long months = (end.Year - start.Year) * 12 + end.Month - start.Month;
                     if (months > 0 && start.AddMonths((int)months) > end)
