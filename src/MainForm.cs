@@ -14,13 +14,15 @@ namespace DalmeVio
 {
     /// <summary>
     /// The main window: the business buttons (UC_Btn) in panMain above the business view
-    /// (uC_Ywbl). The inserted keys are detected when it is shown.
+    /// (uC_Ywbl). The inserted keys are detected when it is shown and whenever they change.
     /// </summary>
     public class MainForm : Form
     {
         public UC_Ywbl uC_Ywbl;
         private Panel panMain;
         private UC_Btn uC_Btn;
+        private Timer timKey;
+        private string usbKeys;
 
         public MainForm()
         {
@@ -36,10 +38,14 @@ namespace DalmeVio
             uC_Ywbl = new UC_Ywbl { Name = "uC_Ywbl", Dock = DockStyle.Fill };
             Controls.Add(uC_Ywbl);
             Controls.Add(panMain);
+            timKey = new Timer { Interval = 2000 };
+            timKey.Tick += timKey_Tick;
+            Disposed += (s, e) => timKey.Dispose();
             Shown += (s, e) =>
             {
                 ShowYwbl();
-                CheckKey();
+                timKey_Tick(timKey, EventArgs.Empty);
+                timKey.Start();
             };
         }
 
@@ -48,6 +54,22 @@ namespace DalmeVio
         {
             uC_Ywbl.BringToFront();
             uC_Ywbl.ShowView();
+        }
+
+        /// <summary>Runs CheckKey when the inserted keys are not those of the last check.</summary>
+        private void timKey_Tick(object sender, EventArgs e)
+        {
+            if (Program.configEntity.IsJc)
+            {
+                return;
+            }
+            RetEntity<IList<CAEntity>> retUsbEntity = USBHelper.GetAllUsbDevices();
+            string keys = retUsbEntity.code == "200" ? string.Join(",", retUsbEntity.data.Select(k => k.vid + k.pid)) : retUsbEntity.msg;
+            if (keys != usbKeys)
+            {
+                usbKeys = keys;
+                CheckKey();
+            }
         }
 
         /// <summary>

@@ -34,26 +34,6 @@ namespace DalmeVio.Tests
             });
         }
 
-        [Fact]
-        public void RenewalOfADetectedKeyOpensDeferForm()
-        {
-            Ui.Run(ui =>
-            {
-                ui.InsertKey();
-                MainForm main = ui.StartMain();
-                ui.LogIn(main);
-                bool opened = false;
-                ui.On("DeferForm", form =>
-                {
-                    opened = true;
-                    form.Close();
-                });
-                Ui.Find<Button>(main, "btnDefer").PerformClick();
-                ui.PumpUntil(() => opened && Ui.Find<Button>(main, "btnDefer").Visible);
-                Assert.Empty(ui.Messages);
-            });
-        }
-
         private static void Defer(Ui ui, MainForm main)
         {
             Button btnDefer = Ui.Find<Button>(main, "btnDefer");
@@ -105,6 +85,24 @@ namespace DalmeVio.Tests
                 Ui.MarkPaid(orderid);
                 Defer(ui, ui.StartMain());
                 Assert.Equal("未业务完成获取：当前锁存在未完成的业务！", ui.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void PullingTheKeyOutAndInsertingARenewedOneIsDetectedWhileRunning()
+        {
+            Ui.Run(ui =>
+            {
+                ui.InsertKey();
+                MainForm main = ui.StartMain();
+                ui.LogIn(main);
+                System.IO.File.Delete(System.IO.Path.Combine(GarvedexUtilities.USB.KeyFile.KeyFolder, "sample-key.json"));
+                ui.PumpUntil(() => Program.configEntity.KeyNum == 0 && !Program.configEntity.IsJc);
+                ui.InsertKey("renewed.json", json => json.Replace("2000000001", "2000000002").Replace(DateTime.Now.AddMonths(2).ToString("yyyy-MM-dd"), "2031-01-31"));
+                ui.PumpUntil(() => Program.configEntity.KeyNum == 1 && !Program.configEntity.IsJc);
+                Defer(ui, main);
+                Assert.Equal("检测：当前证书无需延期！", ui.Messages.Last());
+                Assert.Equal("2000000002", Program.configEntity.lisCert.Single().SerialNumber);
             });
         }
 

@@ -18,8 +18,9 @@ namespace DalmeVio.Tests
 {
     /// <summary>
     /// Runs a test on a UI thread of its own, with the stand-ins' data in a temporary folder. A
-    /// timer answers the FormHelper dialogs (keeping their text in Messages), picks the files
-    /// queued in Files in open-file dialogs, and runs the script given for a form when it opens.
+    /// timer answers the FormHelper dialogs (keeping their text in Messages) and Mono's message
+    /// boxes, picks the files queued in Files in open-file dialogs, and runs the script given for
+    /// a form when it opens.
     /// </summary>
     public sealed class Ui : IDisposable
     {
@@ -31,6 +32,7 @@ namespace DalmeVio.Tests
         private readonly HashSet<Form> seen = new HashSet<Form>();
         private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
         private Exception failure;
+        private string picking;
         private readonly DateTime deadline = DateTime.Now.AddMinutes(2);
 
         /// <summary>Mono's WinForms posts every completion to the thread that first used it, so
@@ -134,9 +136,22 @@ namespace DalmeVio.Tests
             }
             else if (form.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm")
             {
-                string file = Files.Count > 0 ? Files.Dequeue() : null;
-                All(form).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = file ?? "";
-                All(form).OfType<Button>().First(b => b.Text == (file == null ? "Cancel" : "Open")).PerformClick();
+                picking = Files.Count > 0 ? Files.Dequeue() : null;
+                Pick(form);
+            }
+            else if (form.GetType().FullName == "System.Windows.Forms.MessageBox+MessageBoxForm")
+            {
+                // Mono's file dialog says that the folder it remembers is gone: OK, and once that
+                // Open click is over, the file is picked again from the home folder.
+                All(form).OfType<Button>().First(b => b.Text == "OK").PerformClick();
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName == "System.Windows.Forms.CommonDialog+DialogForm").ToList())
+                {
+                    dialog.BeginInvoke(new Action(() =>
+                    {
+                        OnClick(All(dialog).First(c => c.Text == "Personal"));
+                        Pick(dialog);
+                    }));
+                }
             }
             else if (scripts.TryGetValue(form.Name, out script))
             {
@@ -150,6 +165,12 @@ namespace DalmeVio.Tests
                     form.Close();
                 }
             }
+        }
+
+        private void Pick(Form dialog)
+        {
+            All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = picking ?? "";
+            All(dialog).OfType<Button>().First(b => b.Text == (picking == null ? "Cancel" : "Open")).PerformClick();
         }
 
         private static IEnumerable<Control> All(Control root)
@@ -189,7 +210,12 @@ namespace DalmeVio.Tests
         /// <summary>A click as the user makes it, also on a PictureBox or a hidden button.</summary>
         public static void Click(Control root, string name)
         {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(root.Controls.Find(name, true).Single(), new object[] { EventArgs.Empty });
+            OnClick(root.Controls.Find(name, true).Single());
+        }
+
+        private static void OnClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
         }
 
         /// <summary>Inserts the sample key, due for renewal in two months, or a changed copy of it.</summary>
