@@ -90,6 +90,8 @@ namespace DalmeVio.Tests
                     Ui.Find<TextBox>(form, "txtCusZjhm").Text = "91110000000000001Y";
                 });
                 Assert.Equal(new[] { "41", "示例新科技有限公司", "91110000000000001Y", "示例科技有限公司", "电子招投标" }, new[] { order.ordertype, order.cusname, order.cuszjhm, order.oldcusname, order.oldprojectname });
+                // The click hid the button; the check shows it again.
+                Assert.True(Ui.Find<Button>(Application.OpenForms["MainForm"], "btnBG").Visible);
                 Assert.Equal(Program.configEntity.lisCert[0].NotAfterSystemTime, order.oldsealdate);
             });
         }

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using GarvedexApi;
@@ -14,13 +15,13 @@ namespace DalmeVio.Tests
         private const string Password = "OPERATOR_PASSWORD_PLACEHOLDER";
 
         /// <summary>A paid order of the user, as an application form and the payment leave it.</summary>
-        private static string AddPaidOrder(string type, string oldcetno = "2000000001")
+        private static string AddPaidOrder(string type, string oldcetno = "2000000001", string packageid = "p1")
         {
             string userId = UserApi.Login(Phone).data.UserId;
             string orderid = OrderApi.AddOrder(new OrderEntity
             {
                 ordertype = type, userid = userId, status = "2", custype = "01", cusname = "示例科技有限公司", cuszjlx = "8_N", cuszjhm = "91110000000000000X",
-                oldcetno = oldcetno, oldkeyno = "DV00000001", oldkeylength = "2048", oldprojectname = "", needfp = "1", itemid = "i01", packageid = "p1",
+                oldcetno = oldcetno, oldkeyno = "DV00000001", oldkeylength = "2048", oldprojectname = "", needfp = "1", itemid = "i01", packageid = packageid,
                 num = "1", year = "1", jine = "300", jbrName = "李四", jbrTelphone = Phone, jbrEmail = "li@example.com"
             }, "").data.orderid;
             Ui.MarkPaid(orderid);
@@ -90,7 +91,32 @@ namespace DalmeVio.Tests
         }
 
         [Fact]
-        public void AnOrderOfAnotherCertificateIsRefused()
+        public void ASealReissueOrderRewritesTheSealOfTheOldSealDate()
+        {
+            Ui.Run(ui =>
+            {
+                ui.InsertKey();
+                SealDeferHelper.Defer(new XsSealEntity { projectname = "电子招投标", customername = "示例科技有限公司", validtime = "12" });
+                SealDeferHelper.Write(Ui.Store(s => s.businesses.Single().businessid));
+                KeyFile.Change(u => true, u => u.seals.Clear());
+                Ui.Store(s =>
+                {
+                    s.packages.Add(new ApiStore.Package { id = "z1", year = "1", price = "100", types = { "22" }, products = { "s01" }, prices = { new PackageFpEntity { money = "100", kpuser = "2" } } });
+                    return 0;
+                });
+                AddPaidOrder("22", packageid: "z1");
+                Ui.Store(s => s.orders.Single().oldsealsdate = s.businesses.Single().successtime);
+
+                Continue(ui, Password);
+                Assert.Equal("提示：签章操作成功,请拔出CA重新插入！-签章", ui.Messages.Single());
+                Assert.Equal(new[] { "22:1" }, Ui.Store(s => s.yws.Select(u => u.ywlx + ":" + u.status).ToList()));
+                Assert.Equal("10", Ui.Store(s => s.orders.Single().status));
+                Assert.Equal("电子招投标", KeyFile.Inserted().Single().seals.Single().projectname);
+            });
+        }
+
+        [Fact]
+        public void AnOrderOfAnotherCertificateOrOfAKeySwapIsRefused()
         {
             Ui.Run(ui =>
             {
@@ -99,6 +125,15 @@ namespace DalmeVio.Tests
                 Continue(ui);
                 Assert.Equal("证书获取：CA锁内证书和业务证书不匹配！", ui.Messages.Single());
                 Assert.Equal("4", Ui.Store(s => s.orders.Single().status));
+
+                Application.OpenForms["MainForm"].Close();
+                AddPaidOrder("05");
+                Continue(ui, Password);
+                // Nothing is done after the refusal, even once the background work would be over.
+                DateTime until = DateTime.Now.AddSeconds(1.5);
+                ui.PumpUntil(() => DateTime.Now > until);
+                Assert.Equal(new[] { "证书获取：CA锁内证书和业务证书不匹配！", "订单详情获取：当前订单不支持继续办理！" }, ui.Messages);
+                Assert.Empty(Ui.Store(s => s.yws));
             });
         }
     }

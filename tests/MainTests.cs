@@ -69,7 +69,7 @@ namespace DalmeVio.Tests
         }
 
         [Fact]
-        public void RenewalIsRefusedWhenNotDueOrWithAnUnfinishedOrder()
+        public void RenewalIsRefusedWhenNotDueWithoutASigningCertificateOrWithAnUnfinishedOrder()
         {
             Ui.Run(ui =>
             {
@@ -78,6 +78,12 @@ namespace DalmeVio.Tests
                 ui.LogIn(main);
                 Defer(ui, main);
                 Assert.Equal("检测：当前证书无需延期！", ui.Messages.Last());
+
+                main.Close();
+                ui.InsertKey("key.json", json => json.Replace("签名", "加密"));
+                main = ui.StartMain();
+                Defer(ui, main);
+                Assert.Equal("证书获取：未获取到CA锁证书！", ui.Messages.Last());
 
                 main.Close();
                 ui.InsertKey("key.json");

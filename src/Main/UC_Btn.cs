@@ -36,11 +36,13 @@ namespace DalmeVio.Main
         /// Runs the checks in order: a key is present, the session is live, Tools.IsNormal passes,
         /// and the certificate's expiry fits the request. It then looks up the cached media, any
         /// unfinished order and the certificate status, and opens the dialog that fits. Each early
-        /// return before the lookups makes btnDefer visible again.
+        /// return before the lookups makes the clicked button (btnBG for a change, else btnDefer)
+        /// visible again.
         /// </summary>
         public void CheckHS(StepEntity stepEntity)
         {
             bool exsit;
+            Button btnCheck = stepEntity.trafficType == "04" ? btnBG : btnDefer;
             string driveName = @"SOFTWARE\WOW6432NODE\Microsoft\Cryptography\Defaults\Provider\HaiTai Cryptographic Service Provider 20575";
             // With no CSP detected, only trafficType "05" goes on to a USB scan. Every other
             // request stops with a warning.
@@ -49,7 +51,7 @@ namespace DalmeVio.Main
                 if (stepEntity.trafficType != "05")
                 {
                     FormHelper.ShowWarning("未检测到锁，如已插锁，请联系客服QQ：4000000000!", "检测");
-                    btnDefer.Visible = true;
+                    btnCheck.Visible = true;
                     return;
                 }
                 RetEntity<System.Collections.Generic.IList<CAEntity>> retInsertCAEntity = GarvedexUtilities.USB.USBHelper.GetAllUsbDevices();
@@ -68,7 +70,7 @@ namespace DalmeVio.Main
                         if (!exsit)
                         {
                             FormHelper.ShowWarning("未检测到锁的驱动，请联系客服QQ：4000000000!", "检测");
-                            btnDefer.Visible = true;
+                            btnCheck.Visible = true;
                             return;
                         }
                         // Adding the name here makes the lookup further down take the cached-list
@@ -82,16 +84,22 @@ namespace DalmeVio.Main
                         else
                         {
                             FormHelper.ShowWarning("证书读取失败，请联系客服QQ：4000000000!", "检测");
-                            btnDefer.Visible = true;
+                            btnCheck.Visible = true;
                             return;
                         }
                     }
                     else
                     {
                         FormHelper.ShowWarning("未检测到锁，如已插锁，请联系客服QQ：4000000000!", "检测");
-                        btnDefer.Visible = true;
+                        btnCheck.Visible = true;
                         return;
                     }
+                }
+                else
+                {
+                    FormHelper.ShowWarning(retInsertCAEntity.msg, "检测");
+                    btnCheck.Visible = true;
+                    return;
                 }
             }
             // The session counts as live only with a token and fewer than 6 units of "h" since
@@ -104,20 +112,26 @@ namespace DalmeVio.Main
             else
             {
                 ((MainForm)Application.OpenForms["MainForm"]).ShowYwbl();           
-                btnDefer.Visible = true;
+                btnCheck.Visible = true;
                 return;
             }
             RetEntity<string> retEntity = UC.Tools.IsNormal();
             if (retEntity.code != "200")
             {
-                btnDefer.Visible = true;
+                btnCheck.Visible = true;
                 FormHelper.ShowWarning(retEntity.msg, "检测");
                 return;
             }
 
             // The first certificate whose UserAge is "签名" supplies the expiry and serial used
-            // below.
+            // below. Without one the check stops here.
             CertificateModel certificateModel = Program.configEntity.lisCert.Where(u => u.UserAge == "签名").FirstOrDefault();            
+            if (certificateModel == null)
+            {
+                FormHelper.ShowWarning("未获取到CA锁证书！", "证书获取");
+                btnCheck.Visible = true;
+                return;
+            }
             if (stepEntity.trafficType == "03")
             {                
                 // A renewal is refused while expiry is more than 3 months off. A certificate with
@@ -125,7 +139,7 @@ namespace DalmeVio.Main
                 if (DateTime.Parse(certificateModel.NotAfterSystemTime) > DateTime.Now.AddMonths(3))
                 {
                     FormHelper.ShowWarning("当前证书无需延期！", "检测");
-                    btnDefer.Visible = true;
+                    btnCheck.Visible = true;
                     return;
                 }
             }
@@ -135,7 +149,7 @@ namespace DalmeVio.Main
                 if (DateTime.Parse(certificateModel.NotAfterSystemTime) < DateTime.Now)
                 {
                     FormHelper.ShowWarning("当前证书已过期，无法变更，请延期后再变更！", "检测");
-                    btnDefer.Visible = true;
+                    btnCheck.Visible = true;
                     return;
                 }
             }
@@ -156,10 +170,17 @@ namespace DalmeVio.Main
                     if (Program.configEntity.lisCsp.Contains("HaiTai Cryptographic Service Provider 20575"))
                     {
                         var c = retCAListEntity.data.Where(u => u.cspname == "HaiTai Cryptographic Service Provider 20575").FirstOrDefault();
-                        c.vid = "D44F";
-                        c.pid= "0803";
-                        retCAEntity.code = "200";
-                        retCAEntity.data = c;
+                        if (c != null)
+                        {
+                            c.vid = "D44F";
+                            c.pid= "0803";
+                            retCAEntity.code = "200";
+                            retCAEntity.data = c;
+                        }
+                        else
+                        {
+                            retCAEntity.msg = "未找到当前锁的介质信息！";
+                        }
                     }
                     else
                     {
@@ -187,7 +208,7 @@ namespace DalmeVio.Main
             },
             () =>
             {                
-                btnDefer.Visible = true;
+                btnCheck.Visible = true;
                 if (retCAListEntity.code != "200")
                 {
                     FormHelper.ShowWarning(retCAListEntity.msg, "介质获取");

@@ -196,10 +196,14 @@ namespace DalmeVio.Ywbl
             labKeyNo.Text = retCertEntity.data.DeviceSN;
             // Order matters. GetPackageList must fill retPackageListEntity before BindCb runs,
             // because setting the default term in BindCb raises CbYear_SelectedValueChanged, which
-            // filters that list for the price. Close inside GetPackageList does not return from
-            // this method, so the binding below still runs.
+            // filters that list for the price. When the request fails, GetPackageList closes the
+            // form and the binding below is skipped.
             BindChk();
             GetPackageList();//获取产品包
+            if (retPackageListEntity.code != "200")
+            {
+                return;
+            }
             BindCb();
             panKey.BringToFront();
         }

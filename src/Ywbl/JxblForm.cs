@@ -194,9 +194,9 @@ namespace DalmeVio.Ywbl
 
         /// <summary>
         /// Maps the order type to the certificate and seal operations. Types not listed leave both
-        /// names unchanged.
+        /// names unchanged. Type "05" can't be continued: the dialog closes and false is returned.
         /// </summary>
-        void GetApplyName()
+        bool GetApplyName()
         {
             switch (orderEntity.ordertype)
             {
@@ -244,12 +244,16 @@ namespace DalmeVio.Ywbl
                 case "05":
                     FormHelper.ShowWarning("当前订单不支持继续办理！", "订单详情获取");
                     Close();
-                    break;
+                    return false;
             }
+            return true;
         }
         private void DoWork()
         {
-            GetApplyName();
+            if (!GetApplyName())
+            {
+                return;
+            }
             if (retNewestYwEntity.code == "200")
             {
                 // num and ybsl are compared as strings. When they are equal, the order is treated
@@ -260,7 +264,16 @@ namespace DalmeVio.Ywbl
                     if (ywEntity == null)
                     {
                         serialNo = orderEntity.oldcetno;
-                        BlCert();
+                        // As with no business at all, an order without a certificate product
+                        // goes straight to the seal step.
+                        if (productCFCAEntity != null)
+                        {
+                            BlCert();
+                        }
+                        else
+                        {
+                            BlXsSeal();
+                        }
                     }
                     else
                     {
@@ -581,7 +594,7 @@ namespace DalmeVio.Ywbl
                     else if (orderEntity.ordertype == "22")
                     {
                         // Type "22" instead looks for the record whose success time equals the old
-                        // seal date.
+                        // seal date, and reissues it below.
                         dts = retXsWddEntity.data.Where(u => u.keysn == model.keysn && DateTime.Parse(u.successtime) == DateTime.Parse(orderEntity.oldsealsdate)).ToList();
                         if (dts.Count == 0)
                         {
@@ -591,7 +604,7 @@ namespace DalmeVio.Ywbl
                         }
                     }
                 }
-                else if (dts.Count == 1)
+                if (dts.Count == 1)
                 {
                     retXs_API_Business.code = "200";
                     retXs_API_Business.data = dts[0];
@@ -686,7 +699,7 @@ namespace DalmeVio.Ywbl
                         }
                     }
                 }
-                else
+                else if (dts.Count > 1)
                 {
                     retObjEntity.code = "500";
                     retObjEntity.msg = "匹配到多条记录";
@@ -775,9 +788,10 @@ namespace DalmeVio.Ywbl
                         else
                         {
                             // A failed write leaves retObjEntity holding the Write result and
-                            // marks the record "8" for a later reissue.
+                            // saves the record as "8" for a later reissue.
                             XsApplyName = "BuBan";
                             yw.status = "8";
+                            YwApi.UpdaetYw(yw, Program.configEntity.Access_Token);
                         }
                     }
                 }
@@ -871,6 +885,7 @@ namespace DalmeVio.Ywbl
                         {
                             XsApplyName = "BuBan";
                             yw.status = "8";
+                            YwApi.UpdaetYw(yw, Program.configEntity.Access_Token);
                         }
                     }
                 }
@@ -976,6 +991,7 @@ namespace DalmeVio.Ywbl
                         {
                             XsApplyName = "BuBan";
                             yw.status = "8";
+                            YwApi.UpdaetYw(yw, Program.configEntity.Access_Token);
                         }
                     }
                 }
