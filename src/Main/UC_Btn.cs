@@ -104,8 +104,8 @@ namespace DalmeVio.Main
             }
             // The session counts as live only with a token and fewer than 6 units of "h" since
             // TokenTime. A gap of 5 passes. A gap of 6 sends the user to ShowYwbl instead.
-            long m_day = GarvedexUtilities.Common.DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h");
-            if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && m_day < 6)
+            long tokenHours = GarvedexUtilities.Common.DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h");
+            if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && tokenHours < 6)
             {
 
             }
@@ -383,8 +383,8 @@ namespace DalmeVio.Main
 
         private void btnBF_Click(object sender, EventArgs e)
         {
-            long m_day = GarvedexUtilities.Common.DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h");
-            if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && m_day < 6)
+            long tokenHours = GarvedexUtilities.Common.DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h");
+            if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && tokenHours < 6)
             {
                 RetEntity<string> retEntity = new RetEntity<string>();
                 try

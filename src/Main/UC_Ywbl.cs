@@ -51,8 +51,8 @@ namespace DalmeVio.Main
         /// <summary>A session is live with a token fewer than 6 hours old, as UC_Btn counts it.</summary>
         public void ShowView()
         {
-            long m_day = DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h");
-            if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && m_day < 6)
+            long tokenHours = DateHelper.GetIntervalOf2DateTime(Program.configEntity.TokenTime, DateTime.Now, "h");
+            if (!string.IsNullOrEmpty(Program.configEntity.Access_Token) && tokenHours < 6)
             {
                 labUser.Text = "当前用户：" + Program.configEntity.userEntity.Phonenumber;
                 panList.BringToFront();
