@@ -618,28 +618,28 @@ namespace DalmeVio.Ywbl
                 productXSEntity = retProductListEntity.data.Where(u => u.type == "02").FirstOrDefault();
 
                 labLoading.Invoke(new Action(() => labLoading.Text = "正在生成P10。。。"));
-                CryptoAgentHelper CaClient01 = new CryptoAgentHelper();
+                CryptoAgentHelper cryptoAgentHelper = new CryptoAgentHelper();
                 // The first configured CSP is used, and an empty CSP list throws here.
-                CaClient01.cspName = Program.configEntity.lisCsp[0];
+                cryptoAgentHelper.cspName = Program.configEntity.lisCsp[0];
                 // A CFCA product whose name contains "sm2", in any case, gets an SM2 256-bit key.
                 // Otherwise the new key keeps the old certificate's length, parsed from
                 // oldkeylength ("2048" gives 2048). productCFCAEntity must be non-null here; a
                 // package without a type "01" product throws into the error callback.
                 if (productCFCAEntity.name.ToLower().IndexOf("sm2") > -1)
                 {
-                    CaClient01.keyAlg = "SM2";
-                    CaClient01.keyLength = 256;
+                    cryptoAgentHelper.keyAlg = "SM2";
+                    cryptoAgentHelper.keyLength = 256;
                 }
                 else
                 {
-                    CaClient01.keyLength = int.Parse(orderEntity.oldkeylength);
+                    cryptoAgentHelper.keyLength = int.Parse(orderEntity.oldkeylength);
                 }
-                retCsrEntity = CaClient01.PKCS10Requisition();
+                retCsrEntity = cryptoAgentHelper.PKCS10Requisition();
                 if (retCsrEntity.code == "200")
                 {
                     CFCAEntity cfcaEntity = new CFCAEntity();
                     cfcaEntity.ApplyName = CFCAApplyName;
-                    cfcaEntity.KeyLength = CaClient01.keyLength;
+                    cfcaEntity.KeyLength = cryptoAgentHelper.keyLength;
                     cfcaEntity.Csr = retCsrEntity.data;
                     // UpdateAndDownload sends the term and the old certificate serial.
                     // RenewAndDownload sends only serialNo, the serial kept from the last
@@ -663,7 +663,7 @@ namespace DalmeVio.Ywbl
                         serialNo = retApplyCertEntity.data.SerialNo;
                         //安装证书
                         labLoading.Invoke(new Action(() => labLoading.Text = "正在安装证书。。。"));
-                        retInstallCertEntity = CaClient01.InstallCert(retApplyCertEntity.data);
+                        retInstallCertEntity = cryptoAgentHelper.InstallCert(retApplyCertEntity.data);
                         //更新业务
                         YwEntity ywEntity = new YwEntity();
                         ywEntity.ywid = ywId;
@@ -690,8 +690,8 @@ namespace DalmeVio.Ywbl
                         if (retInstallCertEntity.code == "200" && retObjCertEntity.code == "200")
                         {
                             //删除旧证书
-                            OneCertHelper.DeleteContainer(orderEntity.oldkeyno, CaClient01.cspName, CaClient01.containerName);
-                            KeyContainersHelper.DelOldContainer(Program.configEntity.lisCert, CaClient01.cspName);
+                            OneCertHelper.DeleteContainer(orderEntity.oldkeyno, cryptoAgentHelper.cspName, cryptoAgentHelper.containerName);
+                            KeyContainersHelper.DelOldContainer(Program.configEntity.lisCert, cryptoAgentHelper.cspName);
                             //更新订单办理数量
                             orderEntity.ybsl = "1";
                             // num and ybsl are compared as strings: num "1" gives status "10", and
