@@ -327,7 +327,7 @@ namespace DalmeVio.Main
             {
                 oldkeyno = GarvedexUtilities.USB.KeyHelper.GetKeyNoByOcxToChen().data;
             }
-            if (string.IsNullOrEmpty((oldkeyno)))
+            if (string.IsNullOrEmpty(oldkeyno))
             {
                 FormHelper.ShowWarning("锁号获取失败！", "换锁提醒");
                 return;

@@ -778,8 +778,7 @@ namespace DalmeVio.Ywbl
             try
             {
                 model = new XsSealEntity();
-                RetEntity<IList<PackageFpEntity>> retPackageFpListEntity = new RetEntity<IList<PackageFpEntity>>();
-                retPackageFpListEntity = PackageApi.GetPackageFpList(orderEntity.packageid, "02", Program.configEntity.Access_Token);
+                RetEntity<IList<PackageFpEntity>> retPackageFpListEntity = PackageApi.GetPackageFpList(orderEntity.packageid, "02", Program.configEntity.Access_Token);
                 if (retPackageFpListEntity.code == "200" && retPackageFpListEntity.data != null && retPackageFpListEntity.data.Count > 0)
                 {
                     model.ywid = Guid.NewGuid().ToString().Replace("-", "");
@@ -803,8 +802,7 @@ namespace DalmeVio.Ywbl
                     model.paperType1 = orderEntity.cuszjlx.Split('_')[0];
                     // The term goes in months as text: year "2" gives "24".
                     model.validtime = (int.Parse(orderEntity.year) * 12).ToString();
-                    string sealData = "";
-                    model.sealdata = sealData.Trim('|');
+                    model.sealdata = "";
                     model.intime = DateTime.Now;
                     retData.code = "200";
                     retData.data = model;

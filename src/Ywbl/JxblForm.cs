@@ -560,12 +560,11 @@ namespace DalmeVio.Ywbl
         void BuBanXsSeal()
         {
             retObjEntity = new RetEntity<object>();
-            RetEntity<List<XS_API_Business>> retXsWddEntity = new RetEntity<List<XS_API_Business>>();
 
             labLoading.Invoke(new Action(() => labLoading.Text = "正在查询待补发签章。。。"));
             // The search key is the project (the text after '-' in the product name) and the
             // customer name.
-            retXsWddEntity = SealApplyHelper.SearchBuBan(productXSEntity.name.Split('-')[1], orderEntity.cusname);
+            RetEntity<List<XS_API_Business>> retXsWddEntity = SealApplyHelper.SearchBuBan(productXSEntity.name.Split('-')[1], orderEntity.cusname);
             if (retXsWddEntity.code == "200")
             {
                 var dts = retXsWddEntity.data;
@@ -1014,8 +1013,7 @@ namespace DalmeVio.Ywbl
             try
             {
                 model = new XsSealEntity();
-                RetEntity<IList<PackageFpEntity>> retPrice = new RetEntity<IList<PackageFpEntity>>();
-                retPrice = PackageApi.GetPackageFpList(orderEntity.packageid, "02", Program.configEntity.Access_Token);
+                RetEntity<IList<PackageFpEntity>> retPrice = PackageApi.GetPackageFpList(orderEntity.packageid, "02", Program.configEntity.Access_Token);
                 // An empty or missing price list is treated as failure.
                 if (retPrice.code == "200" && retPrice.data != null && retPrice.data.Count > 0)
                 {
@@ -1045,9 +1043,8 @@ namespace DalmeVio.Ywbl
                         model.ywlx = "3402";
                         model.remark = "在线年检";
                         // The term in months, for example year "3" gives "36".
-                        model.validtime = ((int.Parse(orderEntity.year)) * 12).ToString();//有效期月
-                        string sealdata = "";
-                        model.sealdata = sealdata.Trim('|');
+                        model.validtime = (int.Parse(orderEntity.year) * 12).ToString();//有效期月
+                        model.sealdata = "";
                     }
                     else if (XsApplyName == "Modify" || XsApplyName == "Apply")
                     {
@@ -1061,7 +1058,7 @@ namespace DalmeVio.Ywbl
                         }
                         else if (XsApplyName == "Apply")
                         {
-                            model.validtime = ((int.Parse(orderEntity.year)) * 12).ToString();
+                            model.validtime = (int.Parse(orderEntity.year) * 12).ToString();
                             model.ywlx = "3401";
                             model.remark = "在线接口新办";
                         }
